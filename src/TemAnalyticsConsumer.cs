@@ -8,7 +8,6 @@ using Maps.Plugins.Services.Layers.DataCache;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces.Services.AnalyticsService;
 using Maps.Plugins.Interfaces.Services.AnalyticsService.AnalyticsProvider;
-using Maps.Plugins.Interfaces.Services.AnalyticsService.AnalyticsProvider.Dataset;
 
 namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
 {

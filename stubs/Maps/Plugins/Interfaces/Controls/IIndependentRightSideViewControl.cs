@@ -1,0 +1,10 @@
+// Stand-in for the host application's plug-in API (outside code, see README).
+namespace Maps.Plugins.Interfaces.Controls
+{
+    /// <summary>
+    /// A control for the host's right side view.
+    /// </summary>
+    public interface IIndependentRightSideViewControl : IControl
+    {
+    }
+}
