@@ -1,0 +1,9 @@
+namespace Rendario.Applications.Perseus.Plugin.TEM.HealthMonitoring
+{
+    /// <summary>
+    /// Health monitoring reporter for the acquisition, handed on to other classes; it has no reports yet.
+    /// </summary>
+    public interface IHealthMonitoringAcquisitionReporter
+    {
+    }
+}
