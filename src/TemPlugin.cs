@@ -10,7 +10,6 @@ using Asc.AutoStar;
 using Asc.AutoStar.OpticsAutomation.Client;
 using Asc.AutoStar.Common;
 using Asc.AutoStar.TuneFirstOrderAberrations;
-using Sky.Rpc;
 using Rendario.Applications.Common.Services;
 using Rendario.Applications.Common.Tasks;
 using Rendario.Applications.Perseus.Interfaces;

@@ -1,6 +1,8 @@
 // Stand-in for the host application's tile layer (outside code, see README).
 using System;
+using System.ComponentModel;
 using Maps.Plugins.Interfaces;
+using Perseus.Base.Types.Points;
 
 namespace Maps.Plugins.DataTypes
 {
@@ -19,6 +21,18 @@ namespace Maps.Plugins.DataTypes
 
         /// <inheritdoc />
         public Guid PluginGuid { get; }
+
+        /// <inheritdoc />
+        public PropertyChangedEventHandler AcquisitionParameterChanged { get; set; }
+
+        /// <inheritdoc />
+        public PointD Position { get; set; }
+
+        /// <inheritdoc />
+        public double ScanRotation { get; set; }
+
+        /// <inheritdoc />
+        public bool AutoHistogramEqualization { get; set; }
 
         /// <summary>
         /// Gets the scan width of the tiles.

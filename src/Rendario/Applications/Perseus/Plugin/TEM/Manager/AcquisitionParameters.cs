@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Maps.Plugins.DataTypes;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.AutoFunctions;
 using Rendario.Types;
 
@@ -25,6 +26,25 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 
         /// <inheritdoc />
         public IList<string> AutoFunctions { get; } = new List<string>();
+
+        /// <inheritdoc />
+        public virtual void CopyFrom(ITemAcquisitionParameters other, ParameterCopyOptions options)
+        {
+            var source = (AcquisitionParameters)other;
+            if (options.HasFlag(ParameterCopyOptions.Resolution))
+            {
+                Resolution = source.Resolution;
+            }
+
+            if (options.HasFlag(ParameterCopyOptions.AutoFunctions))
+            {
+                AutoFunctions.Clear();
+                foreach (var autoFunction in source.AutoFunctions)
+                {
+                    AutoFunctions.Add(autoFunction);
+                }
+            }
+        }
 
         /// <summary>
         /// Sets a field and raises <see cref="PropertyChanged"/> when its value changes.

@@ -1,3 +1,5 @@
+using Maps.Plugins.DataTypes;
+
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
@@ -24,6 +26,18 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
         {
             get => digitalCorrectionEnabled;
             set => Set(ref digitalCorrectionEnabled, value);
+        }
+
+        /// <inheritdoc />
+        public override void CopyFrom(ITemAcquisitionParameters other, ParameterCopyOptions options)
+        {
+            base.CopyFrom(other, options);
+            if (options.HasFlag(ParameterCopyOptions.AcquisitionSettings))
+            {
+                var source = (AcquisitionParametersStem)other;
+                DwellTime = source.DwellTime;
+                DigitalCorrectionEnabled = source.DigitalCorrectionEnabled;
+            }
         }
     }
 }

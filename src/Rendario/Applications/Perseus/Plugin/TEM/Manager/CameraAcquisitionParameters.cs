@@ -1,3 +1,5 @@
+using Maps.Plugins.DataTypes;
+
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
@@ -14,6 +16,16 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
         {
             get => cameraName;
             set => Set(ref cameraName, value);
+        }
+
+        /// <inheritdoc />
+        public override void CopyFrom(ITemAcquisitionParameters other, ParameterCopyOptions options)
+        {
+            base.CopyFrom(other, options);
+            if (options.HasFlag(ParameterCopyOptions.AcquisitionSettings))
+            {
+                CameraName = ((CameraAcquisitionParameters)other).CameraName;
+            }
         }
     }
 }

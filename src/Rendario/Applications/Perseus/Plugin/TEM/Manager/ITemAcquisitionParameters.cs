@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Maps.Plugins.DataTypes;
 using Rendario.Types;
 
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
@@ -12,5 +13,10 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
         /// Gets the resolution of a tile.
         /// </summary>
         ScanResolution Resolution { get; }
+
+        /// <summary>
+        /// Copies the parameters that the options select from parameters of the same kind.
+        /// </summary>
+        void CopyFrom(ITemAcquisitionParameters other, ParameterCopyOptions options);
     }
 }

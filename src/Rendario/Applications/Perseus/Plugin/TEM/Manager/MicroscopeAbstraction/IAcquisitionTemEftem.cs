@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction
     /// </summary>
     public interface IAcquisitionTemEftem
     {
+        /// <summary>
+        /// Gets the cameras that the mode can acquire with now.
+        /// </summary>
+        IEnumerable<CameraKey> CurrentAvailableCameras { get; }
     }
 }

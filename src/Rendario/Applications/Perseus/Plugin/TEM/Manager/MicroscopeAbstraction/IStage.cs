@@ -5,5 +5,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction
     /// </summary>
     public interface IStage
     {
+        /// <summary>
+        /// Gets how far the stage can travel.
+        /// </summary>
+        StageLimits Limits { get; }
     }
 }

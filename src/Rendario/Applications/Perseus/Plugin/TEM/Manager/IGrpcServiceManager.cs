@@ -1,0 +1,9 @@
+namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
+{
+    /// <summary>
+    /// Manages the data exchange service.
+    /// </summary>
+    public interface IGrpcServiceManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.Perseus.Plugin.TEM.ViewModels.AutoFunctions
+{
+    /// <summary>
+    /// The view model of the STEM auto focus.
+    /// </summary>
+    public class AutoFocusViewModelStem
+    {
+    }
+}
