@@ -1,4 +1,5 @@
 // Stand-in for the host application's plug-in API (outside code, see README).
+using System;
 using Maps.Plugins.Interfaces;
 
 namespace Maps.Plugins.DataTypes
@@ -8,6 +9,11 @@ namespace Maps.Plugins.DataTypes
     /// </summary>
     public class TileLayerCreationParameters
     {
+        /// <summary>
+        /// Gets or sets the guid of the plug-in that the layer belongs to.
+        /// </summary>
+        public Guid PluginGuid { get; set; }
+
         /// <summary>
         /// Gets or sets the name of the layer.
         /// </summary>
