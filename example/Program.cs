@@ -12,13 +12,14 @@ using Maps.Plugins.Interfaces.Services.ViewLookupService;
 using Maps.Plugins.Services;
 using Maps.Plugins.ViewModels.Messaging;
 using Rendario.Applications.Common.Services;
+using Rendario.Applications.Perseus.Plugin.TEM.Manager;
 using Rendario.Applications.Perseus.Plugin.TEM.Plugin;
 
 namespace Example
 {
     /// <summary>
     /// The host's part: builds its services, finds the plug-in through MEF, starts it, creates and
-    /// selects a tile layer, and closes it.
+    /// copies and selects a tile layer, and closes it.
     /// </summary>
     public static class Program
     {
@@ -47,6 +48,7 @@ namespace Example
             services.Register<IDialogService>(new ConsoleDialogService());
             services.Register<ILicenseService>(new LicenseService());
             services.Register<IDispatcherService>(new DispatcherService());
+            services.Register<IGridDetectionService>(gridDetection);
             MapsServices.RegisterService<IGridDetectionService>(gridDetection);
             MapsServices.RegisterService<IEventAggregator>(events);
             MapsServices.RegisterService<INotificationPopupService>(new ConsoleNotificationPopupService());
@@ -65,8 +67,13 @@ namespace Example
                 events.Publish(new AppStartupCompleted());
                 Console.WriteLine("AppStartupCompleted published");
 
-                var layer = creation.Create(plugin.PluginGuid, new TileLayerCreationParameters { Name = "Example" });
+                var layer = creation.Create(plugin.PluginGuid, new TileLayerCreationParameters());
                 Console.WriteLine($"Created a {layer.GetType().Name} of plug-in {layer.PluginGuid}");
+
+                var copy = creation.Copy(new TileCopyParameters { ParameterCopyOptions = ParameterCopyOptions.Resolution }, layer);
+                var manager = ((IServiceLocator)plugin).GetService<ITemTileLayerManager>();
+                Console.WriteLine($"Copied it: the plug-in serves the copy {manager.CanServe(copy)}, " +
+                                  $"the copy is another layer {copy != layer}");
 
                 selection.Select(layer);
                 Console.WriteLine($"Selected it: current layer is the created one {selection.CurrentLayer == layer}");

@@ -15,11 +15,6 @@ namespace Maps.Plugins.DataTypes
         public Guid PluginGuid { get; set; }
 
         /// <summary>
-        /// Gets or sets the name of the layer.
-        /// </summary>
-        public string Name { get; set; }
-
-        /// <summary>
         /// Gets or sets the plug-in parameters to start from, e.g. a template's; null for the plug-in's default.
         /// </summary>
         public object PluginParametersObject { get; set; }
