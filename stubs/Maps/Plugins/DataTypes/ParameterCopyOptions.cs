@@ -6,6 +6,7 @@ namespace Maps.Plugins.DataTypes
     /// <summary>
     /// Which acquisition parameters a copy of a tile layer takes over.
     /// </summary>
+    [Flags]
     public enum ParameterCopyOptions
     {
         /// <summary>
