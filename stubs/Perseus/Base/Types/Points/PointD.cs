@@ -7,7 +7,7 @@ namespace Perseus.Base.Types.Points
     public struct PointD
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="PointD"/> class.
+        /// Initializes a new instance of the <see cref="PointD"/> struct.
         /// </summary>
         public PointD(double x, double y)
         {

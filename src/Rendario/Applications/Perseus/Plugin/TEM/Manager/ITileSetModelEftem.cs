@@ -3,7 +3,7 @@ using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction.Cam
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
-    /// The model of a EFTEM tile set.
+    /// The model of an EFTEM tile set.
     /// </summary>
     public interface ITileSetModelEftem
     {

@@ -5,7 +5,7 @@ using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction.Cam
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
-    /// The model of a EFTEM tile set; the parts of a live microscope are null for a template or offline.
+    /// The model of an EFTEM tile set; the parts of a live microscope are null for a template or offline.
     /// </summary>
     public class TileSetModelEftem : ITileSetModelEftem
     {

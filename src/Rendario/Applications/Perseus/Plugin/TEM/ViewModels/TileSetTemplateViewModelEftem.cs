@@ -4,7 +4,7 @@ using Rendario.Applications.Perseus.Plugin.TEM.Manager;
 namespace Rendario.Applications.Perseus.Plugin.TEM.ViewModels
 {
     /// <summary>
-    /// The view model of a EFTEM tile set template.
+    /// The view model of an EFTEM tile set template.
     /// </summary>
     public class TileSetTemplateViewModelEftem
     {
