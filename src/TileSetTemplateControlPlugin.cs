@@ -127,14 +127,14 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                         "template");
                 }
 
-                // Built like the energy-filtered model, including a second camera model keyed with
-                // the EFTEM camera type.
+                // Built like the energy-filtered model, but the second camera model is keyed with
+                // the conventional TEM camera type.
                 ITileSetModelTem tileSetModel = new TileSetModelTem(
                         acquisitionParameters,
                         null,
                         null,
                         cameraModelFactory.Create(acquisitionParameters),
-                        cameraModelFactory.Create(new Manager.MicroscopeAbstraction.CameraKey(acquisitionParameters.CameraName, Manager.MicroscopeAbstraction.CameraType.EFTEM), acquisitionParameters),
+                        cameraModelFactory.Create(new Manager.MicroscopeAbstraction.CameraKey(acquisitionParameters.CameraName, Manager.MicroscopeAbstraction.CameraType.TEM), acquisitionParameters),
                         null,
                         null,
                         null,
