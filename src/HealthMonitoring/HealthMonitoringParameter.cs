@@ -38,7 +38,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin.HealthMonitoring
             // rather than converted.
             if (!IsValidHealthMonitoringType(value.GetType()))
             {
-                throw new ArgumentException(Resources.HealthMonitoringParameter_HealthMonitoringParameter_ValueTypeNotSupported);
+                throw new ArgumentException(string.Format(Resources.HealthMonitoringParameter_HealthMonitoringParameter_ValueTypeNotSupported, value.GetType()));
             }
 
             Name = name;
