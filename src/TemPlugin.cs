@@ -767,6 +767,10 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                 TileSetViewModelEftem tempEftem = tileSetViewModelEftem;
                 TileSetViewModelStem tempStem = tileSetViewModelStem;
                 TileSetViewModelTem tempTem = tileSetViewModelTem;
+                // Cleared so that a mode the new layer does not show drops its disposed model.
+                tileSetViewModelEftem = null;
+                tileSetViewModelStem = null;
+                tileSetViewModelTem = null;
                 var tileLayer = selectionService.CurrentLayer as ITileLayer;
                 if (tileLayer != null
                     && temTileLayerManager.CanServe(tileLayer))
