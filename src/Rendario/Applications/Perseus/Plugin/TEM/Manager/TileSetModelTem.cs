@@ -17,7 +17,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
             DigitalCorrectionModel digitalCorrectionModel,
             IAcquisitionTemEftem acquisition,
             ICameraModel camera,
-            ICameraModel eftemCamera,
+            ICameraModel secondCamera,
             IStage stage,
             IFovModel fovModel,
             IInstrumentConfigurationModel instrumentConfigurationModel,
