@@ -137,9 +137,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
         private TileSetFocusViewTem tileSetFocusViewEftem;
         private TileSetFocusViewStem tileSetFocusViewStem;
         private TileSetFocusViewTem tileSetFocusViewTem;
-        private TileSetAutoFunctionsView tileSetAutoFuctionsStem;
-        private TileSetAutoFunctionsView tileSetAutoFuctionsEftem;
-        private TileSetAutoFunctionsView tileSetAutoFuctionsTem;
+        private TileSetAutoFunctionsView tileSetAutoFunctionsStem;
+        private TileSetAutoFunctionsView tileSetAutoFunctionsEftem;
+        private TileSetAutoFunctionsView tileSetAutoFunctionsTem;
         private AdvancedAcquisitionSettingsViewEftem advancedAcquisitionSettingsViewEftem;
         private AdvancedAcquisitionSettingsViewStem advancedAcquisitionSettingsViewStem;
         private AdvancedAcquisitionSettingsViewTem advancedAcquisitionSettingsViewTem;
@@ -646,11 +646,11 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
             // Register control plugins for EFTEM
             tileSetViewEftem = new TileSetViewTemEftem();
             tileSetFocusViewEftem = new TileSetFocusViewTem();
-            tileSetAutoFuctionsEftem = new TileSetAutoFunctionsView();
+            tileSetAutoFunctionsEftem = new TileSetAutoFunctionsView();
             advancedAcquisitionSettingsViewEftem= new AdvancedAcquisitionSettingsViewEftem();
             uiService.AddControl(new TileSetEditControlPlugin<AcquisitionParametersEftem>(tileSetViewEftem, PluginGuid, eftemTileLayerDataCache));
             uiService.AddControl(new TileSetFocusControlPlugin<AcquisitionParametersEftem>(tileSetFocusViewEftem, PluginGuid, eftemTileLayerDataCache));
-            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersEftem>(tileSetAutoFuctionsEftem, PluginGuid, eftemTileLayerDataCache));
+            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersEftem>(tileSetAutoFunctionsEftem, PluginGuid, eftemTileLayerDataCache));
             uiService.AddControl(new AdvancedAcquisitionParametersControlPlugin<AcquisitionParametersEftem>(advancedAcquisitionSettingsViewEftem, PluginGuid, eftemTileLayerDataCache));
             uiService.AddControl(new TileSetTemplateControlPlugin(new TileGridTemplateEditViewEftem(), PluginGuid, cameraModelFactoryEftem));
 
@@ -658,11 +658,11 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
             // Register control plugins for STEM
             tileSetViewStem = new TileSetViewStem();
             tileSetFocusViewStem = new TileSetFocusViewStem();
-            tileSetAutoFuctionsStem = new TileSetAutoFunctionsView();
+            tileSetAutoFunctionsStem = new TileSetAutoFunctionsView();
             advancedAcquisitionSettingsViewStem = new AdvancedAcquisitionSettingsViewStem();
             uiService.AddControl(new TileSetEditControlPlugin<AcquisitionParametersStem>(tileSetViewStem, PluginGuid, stemTileLayerDataCache));
             uiService.AddControl(new TileSetFocusControlPlugin<AcquisitionParametersStem>(tileSetFocusViewStem, PluginGuid, stemTileLayerDataCache));
-            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersStem>(tileSetAutoFuctionsStem, PluginGuid, stemTileLayerDataCache));
+            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersStem>(tileSetAutoFunctionsStem, PluginGuid, stemTileLayerDataCache));
             uiService.AddControl(new AdvancedAcquisitionParametersControlPlugin<AcquisitionParametersStem>(advancedAcquisitionSettingsViewStem, PluginGuid, stemTileLayerDataCache));
             // The STEM template control gets no camera factory.
             uiService.AddControl(new TileSetTemplateControlPlugin(new TileGridTemplateEditViewStem(), PluginGuid, null));
@@ -670,11 +670,11 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
             // Register control plugins for TEM
             tileSetViewTem = new TileSetViewTemEftem();
             tileSetFocusViewTem = new TileSetFocusViewTem();
-            tileSetAutoFuctionsTem = new TileSetAutoFunctionsView();
+            tileSetAutoFunctionsTem = new TileSetAutoFunctionsView();
             advancedAcquisitionSettingsViewTem = new AdvancedAcquisitionSettingsViewTem();
             uiService.AddControl(new TileSetEditControlPlugin<AcquisitionParametersTem>(tileSetViewTem, PluginGuid, tileLayerDataCache));
             uiService.AddControl(new TileSetFocusControlPlugin<AcquisitionParametersTem>(tileSetFocusViewTem, PluginGuid, tileLayerDataCache));
-            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersTem>(tileSetAutoFuctionsTem, PluginGuid, tileLayerDataCache));
+            uiService.AddControl(new TileSetAutoFunctionsControlPlugin<AcquisitionParametersTem>(tileSetAutoFunctionsTem, PluginGuid, tileLayerDataCache));
             uiService.AddControl(new AdvancedAcquisitionParametersControlPlugin<AcquisitionParametersTem>(advancedAcquisitionSettingsViewTem, PluginGuid, tileLayerDataCache));
             uiService.AddControl(new TileSetTemplateControlPlugin(new TileGridTemplateEditViewTem(), PluginGuid, cameraModelFactoryTem));
 
@@ -840,9 +840,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                         advancedAcquisitionSettingsViewEftem.DataContext = tileSetViewModelEftem;
                         // The null check guards the auto-function view, which differs from the
                         // other views assigned here.
-                        if (tileSetAutoFuctionsEftem != null)
+                        if (tileSetAutoFunctionsEftem != null)
                         {
-                            tileSetAutoFuctionsEftem.DataContext = tileSetViewModelEftem;
+                            tileSetAutoFunctionsEftem.DataContext = tileSetViewModelEftem;
                         }
 
                         tileSetViewModelEftem.ApplyAllRules();
@@ -880,9 +880,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                         tileSetViewStem.DataContext = tileSetViewModelStem;
                         tileSetFocusViewStem.DataContext = tileSetViewModelStem;
                         advancedAcquisitionSettingsViewStem.DataContext = tileSetViewModelStem;
-                        if (tileSetAutoFuctionsStem != null)
+                        if (tileSetAutoFunctionsStem != null)
                         {
-                            tileSetAutoFuctionsStem.DataContext = tileSetViewModelStem;
+                            tileSetAutoFunctionsStem.DataContext = tileSetViewModelStem;
                         }
 
                         tileSetViewModelStem.ApplyAllRules();
@@ -924,9 +924,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                         tileSetFocusViewTem.DataContext = tileSetViewModelTem;
                         advancedAcquisitionSettingsViewTem.DataContext = tileSetViewModelTem;
 
-                        if (tileSetAutoFuctionsTem != null)
+                        if (tileSetAutoFunctionsTem != null)
                         {
-                            tileSetAutoFuctionsTem.DataContext = tileSetViewModelTem;
+                            tileSetAutoFunctionsTem.DataContext = tileSetViewModelTem;
                         }
 
                         tileSetViewModelTem.ApplyAllRules();
