@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin.HealthMonitoring
 {
-    public static class HealtMonitoringExtensions
+    public static class HealthMonitoringExtensions
     {
         /// <summary>
         /// Converts to parametersetdictionary.
@@ -20,18 +20,17 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin.HealthMonitoring
             for (int index = 0; index != list.Count; ++index)
             {
                 Type type = list[index].Value.GetType();
-                // The entry stores a new default instance of the value's type, not the parameter's
-                // own value.
-                var keyValuePair = new KeyValuePair<string, dynamic>(list[index].Name, Activator.CreateInstance(list[index].Value.GetType()));
                 // The inner dictionary for a type is created the first time that type is seen.
-                if (!dictionary.TryGetValue(type, out Dictionary<string, dynamic> dictionary2))
+                if (!dictionary.TryGetValue(type, out Dictionary<string, dynamic> parametersOfType))
                 {
-                    dictionary[type] = (dictionary2 = new Dictionary<string, dynamic>());
+                    dictionary[type] = (parametersOfType = new Dictionary<string, dynamic>());
                 }
 
                 // Add throws if two parameters of the same type share a name. Equal names with
                 // different types land in separate inner dictionaries.
-                dictionary2.Add(keyValuePair.Key, keyValuePair.Value);
+                // The entry stores a new default instance of the value's type, not the parameter's
+                // own value.
+                parametersOfType.Add(list[index].Name, Activator.CreateInstance(type));
             }
 
             return dictionary;
