@@ -28,7 +28,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
         /// Initializes a new instance of the <see cref="AdvancedAcquisitionParametersControlPlugin{T}"/> class.
         /// </summary>
         /// <param name="control">control for this plugin</param>
-        /// <param name="pluginGuid">Guid of this plugin the guid of <see cref="TemPluginGuidHolder.Guid"/></param>
+        /// <param name="pluginGuid">Guid of this plugin the guid of <see cref="PluginGuidHolder.Guid"/></param>
         /// <param name="temTileLayerDataCache"> data cache for <see cref="ITileLayer"/> tem parameters</param>
         public AdvancedAcquisitionParametersControlPlugin(
             Control control,

@@ -15,7 +15,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
         /// Creates a new IndependentRightSideViewPlugin.
         /// </summary>
         /// <param name="control">The <see cref="IControl"/> of this plugin.</param>
-        /// <param name="pluginGuid">Guid of this plugin consistent with <see cref="Manager.TemPluginGuidHolder.Guid"/>.</param>
+        /// <param name="pluginGuid">Guid of this plugin consistent with <see cref="Manager.PluginGuidHolder.Guid"/>.</param>
         public IndependentRightSideViewPlugin(Control control,Guid pluginGuid)
         {
             // Both values are stored unchecked; a null control reaches the host unchanged.

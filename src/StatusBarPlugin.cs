@@ -15,7 +15,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
         /// Creates a new StatusbarPlugin.
         /// </summary>
         /// <param name="control">The <see cref="IControl"/> of this plugin.</param>
-        /// <param name="pluginGuid">Guid of this plugin consistent with <see cref="Manager.TemPluginGuidHolder.Guid"/>.</param>
+        /// <param name="pluginGuid">Guid of this plugin consistent with <see cref="Manager.PluginGuidHolder.Guid"/>.</param>
         public StatusBarPlugin(Control control, Guid pluginGuid)
         {
             // Both values are stored unchecked and remain replaceable through the public setters.

@@ -16,7 +16,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Views
         /// Creates a new StatusbarPlugin.
         /// </summary>
         /// <param name="control">The control of this plugin</param>
-        /// <param name="pluginGuid">Guid of this plugin the guid of <see cref="TemPluginGuidHolder.Guid"/></param>
+        /// <param name="pluginGuid">Guid of this plugin the guid of <see cref="PluginGuidHolder.Guid"/></param>
         public DataExchangeServiceStatusBarControlPlugin(Control control, Guid pluginGuid)
         {
             // The control and guid are stored as given with no null check, so the host receives
