@@ -1060,8 +1060,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
                     Log.Warning(this, deviatingVersionSupportMessage);
                     var dialogResult = dialogService.ShowMessage("Experimental use only", deviatingVersionSupportMessage,
                         ButtonPreset.YesNo, DialogIcon.Warning);
-                    if (dialogResult == Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog
-                            .Result.No)
+                    if (dialogResult == Result.No)
                     {
                         DisposeConnection();
                         return false;
@@ -1117,12 +1116,12 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
 
         private void ReportIncompatibilityAndDisposeConnection(string mapsVersion, string platformVersion)
         {
-            var version = string.Format(Resources.TemPlugin_TryStartOneOmp_IncompatibleVersion,
+            var message = string.Format(Resources.TemPlugin_TryStartOneOmp_IncompatibleVersion,
                 mapsVersion, platformVersion);
-            Log.Error(this, version);
+            Log.Error(this, message);
             dialogService.ShowMessage(
                 Resources.TemPlugin_TryStartOneOmp_StartFailed,
-                version +
+                message +
                 Environment.NewLine +
                 Environment.NewLine +
                 Resources.TemPlugin_MapsIsStartedInOfflineMode + ".",
@@ -1390,9 +1389,9 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
             // how a workflow that implements several of these interfaces is reported.
             switch (workflowService.CurrentWorkflow)
             {
-                case IMagnificationAlignmentWorkflow magWorkflow:
+                case IMagnificationAlignmentWorkflow magnificationAlignmentWorkflow:
                 {
-                    currentlyRunningWorkflow = magWorkflow;
+                    currentlyRunningWorkflow = magnificationAlignmentWorkflow;
                     healthMonitoringAlignmentsReporter.ReportMagnificationAlignmentStarted();
                     break;
                 }
