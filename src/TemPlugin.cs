@@ -1042,10 +1042,10 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Plugin
             // An incompatible version that is officially unsupported is rejected outright. A
             // deviating but supported version asks the user, and answering No leaves the plugin
             // offline.
-            var (result, isVersionSupportedOfficially) = versionValidator.ValidateCompatibility();
+            var (result, isVersionSupported) = versionValidator.ValidateCompatibility();
             if (!result)
             {
-                if (!isVersionSupportedOfficially)
+                if (!isVersionSupported)
                 {
                     ReportIncompatibilityAndDisposeConnection(versionValidator.MapsVersion,
                         versionValidator.PlatformVersion);

@@ -55,7 +55,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
         /// Validates the platform version: (true, true) when compatible, (false, true) when deviating but
         /// supported, (false, false) when unsupported.
         /// </summary>
-        public (bool result, bool isVersionSupportedOfficially) ValidateCompatibility()
+        public (bool result, bool isVersionSupported) ValidateCompatibility()
         {
             if (PlatformVersion == null)
             {
