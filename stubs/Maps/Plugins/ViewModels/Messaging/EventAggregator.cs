@@ -19,12 +19,12 @@ namespace Maps.Plugins.ViewModels.Messaging
         /// <inheritdoc />
         public void Publish(object message)
         {
-            var handler = typeof(IHandle<>).MakeGenericType(message.GetType());
+            var handlerType = typeof(IHandle<>).MakeGenericType(message.GetType());
             foreach (var subscriber in subscribers.ToArray())
             {
-                if (handler.IsInstanceOfType(subscriber))
+                if (handlerType.IsInstanceOfType(subscriber))
                 {
-                    handler.GetMethod(nameof(IHandle<object>.Handle)).Invoke(subscriber, new[] { message });
+                    handlerType.GetMethod(nameof(IHandle<object>.Handle)).Invoke(subscriber, new[] { message });
                 }
             }
         }
